@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace FinancialServiceDll
+{
+    /// <summary>
+    /// The result struct is copied by value, and its layout must match native.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate void Func_onReversalResult(stReversalResult result);
+}

@@ -1,0 +1,13 @@
+namespace FinancialServiceDll
+{
+    /// <summary>
+    /// CUSC is 0, so default(ReversalReason) equals CUSC.
+    /// </summary>
+    public enum ReversalReason
+    {
+        CUSC,
+        MALF,
+        MERC,
+        UNAB
+    }
+}
