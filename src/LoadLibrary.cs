@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Net.Sockets;
 using FinancialServiceDll;
-using FinancialServiceCommStruct;
-using CommunicationStructure;
 
 namespace FinancialServiceDll
 {
