@@ -633,10 +633,14 @@ static int failed(const char **reason, const char *why)
     return ST_FAILED;
 }
 
+/* The characters (not the UTF-8 bytes) of a text field. */
 static size_t length(const Obj *o, const char *name)
 {
     const char *v = TEXT(o, name);
-    return v ? strlen(v) : 0;
+    size_t n = 0;
+    for (; v && *v; v++)
+        n += ((unsigned char)*v & 0xC0) != 0x80;
+    return n;
 }
 
 /* What the terminal answers for each kind: its status, the reason when FAILED, and its fields. */
