@@ -118,7 +118,8 @@ typedef struct Obj {
     int nf;
     struct { char name[40]; char *text; int num; } f[MAXF]; /* text from a text setter, num >= 0 from an enum setter */
     int nitems;
-    struct Obj *item[MAXI];                             /* sale, VAT and action-message items */
+    struct Obj *item[MAXI];                             /* sale, VAT and action-message items; read at the start,
+                                                           passed over when destroyed since */
     char route[64], serviceId[64];                      /* the object's own route call; the service id it named */
     char id[32], target[64];                            /* the last exchange */
     void (*notify)(stEventToNotifyParam);               /* EventToNotify only */
@@ -262,12 +263,6 @@ static int add_item(Obj *o, void *handle, int kind)
         return 0;
     o->item[o->nitems++] = item;
     return 1;
-}
-
-/* Items are read at the start; one destroyed since it was added is passed over. */
-static Obj *item_at(const Obj *o, int i, int kind)
-{
-    return obj_of(o->item[i], kind);
 }
 
 /* ---- Amounts: a positive decimal number, kept in cents ---- */
@@ -503,7 +498,7 @@ static int check(const Obj *o, long long *amount, char *msg, size_t size)
             bad = "totalAmount";
     } else if (k == Kind_Payment || k == Kind_PreAuth) {
         for (i = 0; i < o->nitems; i++) {
-            Obj *item = item_at(o, i, Kind_RetailerSaleItem);
+            Obj *item = obj_of(o->item[i], Kind_RetailerSaleItem);
             if (item && !cents(TEXT(item, "productAmount"), &c))
                 bad = "productAmount";
             else if (item)
@@ -710,7 +705,7 @@ static int answer(const Obj *o, const Field *f, char *r, Record *rec, const char
         if ((v = TEXT(o, "messageContent")))
             join(list, sizeof list, v);
         for (i = 0; i < o->nitems; i++) {
-            Obj *item = item_at(o, i, Kind_ActionMessageParam);
+            Obj *item = obj_of(o->item[i], Kind_ActionMessageParam);
             if (item && (v = TEXT(item, "messageContent")))
                 join(list, sizeof list, v);
         }
@@ -823,7 +818,7 @@ static int start(Obj *o, Callbacks cb)
     cents(TEXT(o, "gratuity"), &rec.gratuity);
     cents(TEXT(o, "cashback"), &rec.cashback);
     for (i = 0; i < o->nitems; i++) {
-        Obj *item = item_at(o, i, Kind_ValAddedTaxItem);
+        Obj *item = obj_of(o->item[i], Kind_ValAddedTaxItem);
         if (item && cents(TEXT(item, "amount"), &c))
             vat += c, vats++;
     }
@@ -1069,7 +1064,7 @@ static int set_access(const WhiteDeviceInfo *list, int count)
 static int set_strategy(const char *strategy)
 {
     COPY(g.strategy, strategy);
-    return has(strategy);
+    return 1;
 }
 
 static void select_terminal(void)
