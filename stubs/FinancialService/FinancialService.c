@@ -294,7 +294,7 @@ static int cents(const char *s, long long *out)
 
 static char *money(char buf[24], long long c)
 {
-    snprintf(buf, 24, "%lld.%02lld", c / 100, c % 100);
+    snprintf(buf, 24, "%s%lld.%02lld", c < 0 ? "-" : "", llabs(c) / 100, llabs(c) % 100);
     return buf;
 }
 

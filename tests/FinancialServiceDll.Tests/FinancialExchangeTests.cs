@@ -178,6 +178,22 @@ namespace FinancialServiceDll.Tests
         }
 
         [Fact]
+        public void ARefundOfAnEarlierBatchsPaymentLowersTheOpenBatch()
+        {
+            Pay("P-16", "100.00");
+            Service.NewReconciliationExchange(ReconciliationParam.NewBuilder().Build())
+                .StartAsyncExchange(new ST_Reconciliation_Callback_Func());
+            Refund("P-16", "20.50");
+            stReconciliationResult result = default;
+
+            Service.NewReconciliationExchange(ReconciliationParam.NewBuilder().Build())
+                .StartAsyncExchange(new ST_Reconciliation_Callback_Func { onResult = r => result = r });
+
+            Assert.Equal("0", result.stTransactionTotal.totalNumber);
+            Assert.Equal("-20.50", result.stTransactionTotal.totalAmount);
+        }
+
+        [Fact]
         public void AnOriginalThatWasNotRecordedIsNotFound()
         {
             stRefundResult refund = Refund("NOWHERE", "1.00");
