@@ -53,11 +53,12 @@ namespace FinancialServiceDll
         
 
         /// <summary>
-        /// Releases the native object directly. intPtrPayment and disposed are left unchanged.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyPayment()
         {
             DLLProgram.DestroyPayment(intPtrPayment);
+            intPtrPayment = IntPtr.Zero;
         }
         public bool totalAmount(string strIn)
         {

@@ -53,11 +53,12 @@ namespace FinancialServiceDll
         
 
         /// <summary>
-        /// Releases the native object directly, leaving intPtrPreAuth and disposed as they are.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyPreAuth()
         {
             DLLProgram.DestroyPreAuth(intPtrPreAuth);
+            intPtrPreAuth = IntPtr.Zero;
         }
         public bool totalAmount(string strIn)
         {

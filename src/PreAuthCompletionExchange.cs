@@ -152,12 +152,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Releases the native object directly. intPtrPreAuthCompletion and disposed are left
-        /// unchanged.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyPreAuthCompletion()
         {
             DLLProgram.DestroyPreAuthCompletion(intPtrPreAuthCompletion);
+            intPtrPreAuthCompletion = IntPtr.Zero;
         }
         /// <summary>
         /// Starts the exchange and returns its identification. It returns "" when the native side

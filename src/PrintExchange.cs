@@ -67,11 +67,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Destroys directly, leaving intPtrPrint and disposed unchanged.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyPrint()
         {
             DLLProgram.DestroyPrint(intPtrPrint);
+            intPtrPrint = IntPtr.Zero;
         }
         /// <summary>
         /// Returns the exchange identification, or "" when none was written or an exception was

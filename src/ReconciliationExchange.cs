@@ -90,11 +90,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Releases the native object directly. intPtrReconciliation and disposed stay as they are.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyReconciliation()
         {
             DLLProgram.DestroyReconciliation(intPtrReconciliation);
+            intPtrReconciliation = IntPtr.Zero;
         }
         /// <summary>
         /// Returns the identification read back right after the start call. It returns "" on an

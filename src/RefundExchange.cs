@@ -139,11 +139,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Releases the native object directly. intPtrRefund and disposed are left unchanged.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyRefund()
         {
             DLLProgram.DestroyRefund(intPtrRefund);
+            intPtrRefund = IntPtr.Zero;
         }
         /// <summary>
         /// Returns the identification, or "" if the buffer stayed empty or an exception was thrown.

@@ -153,11 +153,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Releases the native object directly, without touching intPtrReversal or disposed.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyReversal()
         {
             DLLProgram.DestroyReversal(intPtrReversal);
+            intPtrReversal = IntPtr.Zero;
         }
         /// <summary>
         /// Starts the exchange and reads its identification straight afterwards into a

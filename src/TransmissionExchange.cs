@@ -72,11 +72,12 @@ namespace FinancialServiceDll
         }
 
         /// <summary>
-        /// Destroys directly, leaving intPtrTransmission and disposed unchanged.
+        /// Zeroing the handle keeps Dispose from destroying it a second time.
         /// </summary>
         public void DestroyTransmission()
         {
             DLLProgram.DestroyTransmission(intPtrTransmission);
+            intPtrTransmission = IntPtr.Zero;
         }
         /// <summary>
         /// Returns the exchange identification, or "" when none was written or an exception was
