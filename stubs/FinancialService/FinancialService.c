@@ -4,7 +4,7 @@
  * src/DLLProgram.cs binds, on this machine, from what the caller set: it keeps the objects, the
  * terminals it was told of, the settings and the exchange records in this process, and it answers
  * each exchange at once, on the caller's thread, before *_startAsyncExchange returns. Nothing is
- * sent anywhere. ../shared/STANDIN.md says what it does; FinancialService.targets builds it.
+ * sent anywhere. FinancialService.targets builds it.
  */
 #define _POSIX_C_SOURCE 200809L
 #include <ctype.h>
@@ -73,7 +73,7 @@ typedef struct { void (*onError)(int code, const char *msg); Fn onResult; } Call
 typedef struct { void (*found)(DiscoveredTerminalInfo *infos, int *count); } DiscoverCallback;
 typedef struct { void (*found)(TerminalServiceInfo *infos, int *count); } ServiceCallback;
 
-/* ---- Kinds of object, in the order of the kinds table of STANDIN.md ---- */
+/* ---- Kinds of object: financial, then device, then system ---- */
 
 enum { Kind_Payment, Kind_PreAuth, Kind_PreAuthCompletion, Kind_Refund, Kind_Reversal, Kind_AuthorizationAdjustment,
     Kind_BalanceInquiry, Kind_CardAuthentication, Kind_Reconciliation, Kind_Display, Kind_Print, Kind_Transmission,
@@ -131,7 +131,7 @@ static const char *const statusText[] = { "SUCCESS", "FAILED", "REVERSED", "ABOR
 typedef struct {
     int kind, status, batch;
     char id[32], target[64], ref[64], orgRef[64], pan[64], currency[16];
-    long long amount, gratuity, cashback, vat, refunded, reversed, authorised; /* in cents; -1: no amount */
+    long long amount, gratuity, cashback, vat, refunded, reversed, authorised, completed; /* in cents; -1: no amount */
     time_t time;
 } Record;
 
@@ -318,6 +318,7 @@ static const char *know(const char *sn, int method)
     if (!(t = known(sn)) && g.nknown < COUNT(g.known)) {
         t = &g.known[g.nknown++];
         COPY(t->sn, sn);
+        t->method = 0;
     }
     if (t && method)
         t->method = method;
@@ -590,7 +591,8 @@ static void join(char *list, size_t size, const char *s)
     snprintf(list + n, size - n, "%s%s", n ? ";" : "", s ? s : "");
 }
 
-/* The totals of the open batch's successful payments and completions, less refunds. */
+/* The totals of the open batch's successful payments and completions, less refunds; a reversed one
+ * is not counted and adds only what was not reversed of it. */
 static void totals(stTransactionTotalItem *t)
 {
     const Field *f = stTransactionTotalItem_fields;
@@ -600,9 +602,11 @@ static void totals(stTransactionTotalItem *t)
     memset(t, 0, sizeof *t);
     for (i = 0; i < g.nrec; i++) {
         Record *r = &g.rec[i];
-        if (r->batch != g.batch || r->status != ST_SUCCESS)
+        if (r->batch != g.batch || (r->status != ST_SUCCESS && r->status != ST_REVERSED))
             continue;
-        if (r->kind == Kind_Payment || r->kind == Kind_PreAuthCompletion) {
+        if (r->status == ST_REVERSED)
+            amount += r->amount - r->reversed;
+        else if (r->kind == Kind_Payment || r->kind == Kind_PreAuthCompletion) {
             number++;
             amount += r->amount;
             gratuity += r->gratuity;
@@ -654,8 +658,10 @@ static int answer(const Obj *o, const Field *f, char *r, Record *rec, const char
             return failed(reason, "TNFD");
         if (o->kind == Kind_AuthorizationAdjustment)
             org->authorised = rec->amount;
-        else if (rec->amount > org->authorised)
+        else if (rec->amount > org->authorised - org->completed)
             return failed(reason, "REFU");
+        else
+            org->completed += rec->amount;
         break;
     case Kind_Refund:
         if (!(org = original(rec->orgRef, BIT(Payment) | BIT(PreAuthCompletion))))
@@ -667,10 +673,10 @@ static int answer(const Obj *o, const Field *f, char *r, Record *rec, const char
     case Kind_Reversal:
         if (!(org = original(rec->orgRef, BIT(Payment) | BIT(PreAuthCompletion))))
             return failed(reason, "TNFD");
-        if (org->status == ST_REVERSED)
+        if (org->status == ST_REVERSED || rec->amount > org->amount - org->refunded)
             return failed(reason, "REFU");
         org->status = ST_REVERSED;
-        org->reversed = rec->amount >= 0 ? rec->amount : org->amount;
+        org->reversed = rec->amount >= 0 ? rec->amount : org->amount - org->refunded;
         put(f, r, "reversedAmount", money(m, org->reversed));
         break;
     case Kind_BalanceInquiry:
@@ -720,7 +726,7 @@ static int answer(const Obj *o, const Field *f, char *r, Record *rec, const char
         put(f, r, "receivedMessage", TEXT(o, "messageToSend"));
         break;
     case Kind_NFCTag:
-        for (count = TEXT(o, "readCount") ? reads(TEXT(o, "readCount")) : 1; count-- > 0 && strlen(list) < sizeof list - 1;)
+        for (count = TEXT(o, "readCount") ? reads(TEXT(o, "readCount")) : 1; TEXT(o, "messageContent") && count-- > 0 && strlen(list) < sizeof list - 1;)
             join(list, sizeof list, TEXT(o, "messageContent"));
         put(f, r, "outputResultList", list);
         break;
@@ -836,7 +842,8 @@ static int start(Obj *o, Callbacks cb)
     put(f, r, "transactionDateTime", msg);
     if (rec.amount >= 0) {
         put(f, r, "requestedAmount", money(m, rec.amount));
-        put(f, r, "authorisedAmount", m);
+        if (!TEXT(o, "totalAmount"))
+            put(f, r, "totalAmount", m);
     }
     if (!TEXT(o, "valueAddedTax") && vats)
         put(f, r, "valueAddedTax", money(m, vat));
@@ -848,11 +855,15 @@ static int start(Obj *o, Callbacks cb)
         put(f, r, "maskedPAN", msg);
         put(f, r, "cardBrand", brand(rec.pan));
     }
-    snprintf(m, sizeof m, "%06lu", g.serial % 1000000);
-    put(f, r, "authorisationCode", m);
     put(f, r, "cardDataEntryMode", TEXT(o, "track1") || TEXT(o, "track2") || TEXT(o, "track3") ? "MGST" : "CICC");
 
     rec.status = answer(o, f, r, &rec, &reason);
+    if (rec.status == ST_SUCCESS) {
+        if (rec.amount >= 0)
+            put(f, r, "authorisedAmount", money(m, rec.amount));
+        snprintf(m, sizeof m, "%06lu", g.serial % 1000000);
+        put(f, r, "authorisationCode", m);
+    }
     put(f, r, "response", statusText[rec.status]);
     if (reason)
         put(f, r, "responseReason", reason);
