@@ -664,17 +664,15 @@ static int answer(const Obj *o, const Field *f, char *r, Record *rec, const char
             org->completed += rec->amount;
         break;
     case Kind_Refund:
-        if (!(org = original(rec->orgRef, BIT(Payment) | BIT(PreAuthCompletion))))
-            return failed(reason, "TNFD");
-        if (org->status == ST_REVERSED || rec->amount > org->amount - org->refunded)
-            return failed(reason, "REFU");
-        org->refunded += rec->amount;
-        break;
     case Kind_Reversal:
         if (!(org = original(rec->orgRef, BIT(Payment) | BIT(PreAuthCompletion))))
             return failed(reason, "TNFD");
         if (org->status == ST_REVERSED || rec->amount > org->amount - org->refunded)
             return failed(reason, "REFU");
+        if (o->kind == Kind_Refund) {
+            org->refunded += rec->amount;
+            break;
+        }
         org->status = ST_REVERSED;
         org->reversed = rec->amount >= 0 ? rec->amount : org->amount - org->refunded;
         put(f, r, "reversedAmount", money(m, org->reversed));
