@@ -1264,9 +1264,14 @@ namespace FinancialServiceDll
         /// </summary>
         [DllImport("FinancialService.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
         public static extern bool RetailerSettingManager_clearRememberOptionBySerivceCategory(System.IntPtr obj, ServiceCategory serviceCategory);
-        [DllImport("FinancialService.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
-
-        public static extern bool RetailerSettingManager_deviceAcessList(System.IntPtr obj, List<string> snList);
+        /// <summary>
+        /// A List cannot be marshalled to native code, so the serial numbers go to the native list
+        /// call as WhiteDeviceInfo entries, with their count.
+        /// </summary>
+        public static bool RetailerSettingManager_deviceAcessList(System.IntPtr obj, List<string> snList)
+        {
+            return RetailerSettingManager_deviceAcessList2(obj, snList.ConvertAll(sn => new WhiteDeviceInfo { sn = sn }).ToArray(), snList.Count);
+        }
 
         /// <summary>
         /// The array goes out as a pointer to its first element. The native side learns how many

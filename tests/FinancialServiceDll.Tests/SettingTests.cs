@@ -166,6 +166,8 @@ namespace FinancialServiceDll.Tests
                 .StartAsyncExchange(new ST_Payment_Callback_Func { onError = (c, m) => error = m });
 
             Assert.Contains("access list", error);
+            Assert.True(DLLProgram.RetailerSettingManager_deviceAcessList(manager.intPtrRetailerSettingManager, new List<string> { Lan }));
+            Assert.Equal((Lan, Lan), Targets());
         }
 
         [Fact]
