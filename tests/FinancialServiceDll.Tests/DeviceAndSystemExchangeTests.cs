@@ -195,5 +195,14 @@ namespace FinancialServiceDll.Tests
             abort.Dispose();
             status.Dispose();
         }
+
+        [Fact]
+        public void DisposeAfterDestroyLeavesTheNextObjectAlone()
+        {
+            DisposeAfterDestroy(() => Device.NewPrintExchange(PrintParam.NewBuilder().Build()),
+                p => p.DestroyPrint(), p => p.Dispose(), p => DLLProgram.Print_terminal(p.intPtrPrint, "SN-1"));
+            DisposeAfterDestroy(() => Device.NewTransmissionExchange(TransmissionParam.NewBuilder().Build()),
+                t => t.DestroyTransmission(), t => t.Dispose(), t => DLLProgram.Transmission_terminal(t.intPtrTransmission, "SN-1"));
+        }
     }
 }

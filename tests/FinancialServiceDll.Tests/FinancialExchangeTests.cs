@@ -277,5 +277,20 @@ namespace FinancialServiceDll.Tests
             Assert.Equal("20.00", result.stTransactionTotal.totalAmount);
             reconciliation.Dispose();
         }
+
+        [Fact]
+        public void DisposeAfterDestroyLeavesTheNextObjectAlone()
+        {
+            DisposeAfterDestroy(() => new CPayment(), p => p.DestroyPayment(), p => p.Dispose(), p => p.terminal("SN-1"));
+            DisposeAfterDestroy(() => new CPreAuth(), p => p.DestroyPreAuth(), p => p.Dispose(), p => p.terminal("SN-1"));
+            DisposeAfterDestroy(() => Service.NewPreAuthCompletionExchange(PreAuthCompletionParam.NewBuilder().Build()),
+                c => c.DestroyPreAuthCompletion(), c => c.Dispose(), c => DLLProgram.PreAuthCompletion_terminal(c.intPtrPreAuthCompletion, "SN-1"));
+            DisposeAfterDestroy(() => Service.NewReconciliationExchange(ReconciliationParam.NewBuilder().Build()),
+                r => r.DestroyReconciliation(), r => r.Dispose(), r => DLLProgram.Reconciliation_terminal(r.intPtrReconciliation, "SN-1"));
+            DisposeAfterDestroy(() => Service.NewRefundExchange(RefundParam.NewBuilder().Build()),
+                r => r.DestroyRefund(), r => r.Dispose(), r => DLLProgram.Refund_terminal(r.intPtrRefund, "SN-1"));
+            DisposeAfterDestroy(() => Service.NewReversalExchange(ReversalParam.NewBuilder().Build()),
+                r => r.DestroyReversal(), r => r.Dispose(), r => DLLProgram.Reversal_terminal(r.intPtrReversal, "SN-1"));
+        }
     }
 }
