@@ -28,12 +28,8 @@ namespace FinancialServiceDll
         {
             if (!disposed)
             {
-                // Only explicit disposal frees the callback handle. The finalizer path releases
-                // the native object alone.
-                if (disposing)
-                {
-                    UnregisterCallback();
-                }
+                // Explicit disposal and the finalizer both free the callback handle.
+                UnregisterCallback();
 
                 if (intPtrEventToNotify != IntPtr.Zero)
                 {
