@@ -104,17 +104,17 @@ namespace FinancialServiceDll
             // The enum values are applied after all string fields. When both currency and Ccy are
             // given, the enum setter is the later call. A negative enum value skips the call, and
             // the same holds for AcctTp and TxTp.
-            if((int)_param.Ccy >= 0)
+            if(_param.Ccy >= 0)
             {
               DLLProgram.PreAuthCompletion_currency(intPtrPreAuthCompletion, _param.Ccy);
             }  
             
-            if((int)_param.AcctTp >= 0)
+            if(_param.AcctTp >= 0)
             {
               DLLProgram.PreAuthCompletion_accountType(intPtrPreAuthCompletion, _param.AcctTp);
             }  
             
-            if((int)_param.TxTp >= 0)
+            if(_param.TxTp >= 0)
             {
               DLLProgram.PreAuthCompletion_transactionType(intPtrPreAuthCompletion, _param.TxTp);
             }            
@@ -165,33 +165,33 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_PreAuthCompletion_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             // The identification buffer is created with a capacity of 256, and that capacity is
             // the room handed to the native call. Nothing here keeps a reference to callbacks, so
             // the caller must keep them reachable for as long as the native side may call back.
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder preAuthCompletionExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.PreAuthCompletion_startAsyncExchange(intPtrPreAuthCompletion, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.PreAuthCompletion_exchangeIdentification(intPtrPreAuthCompletion, preAuthCompletionExchangeIdentification);
 
                 if (preAuthCompletionExchangeIdentification != null && preAuthCompletionExchangeIdentification.Length > 0)
                 {
-                    receipt = preAuthCompletionExchangeIdentification.ToString();
+                    exchangeId = preAuthCompletionExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                // receipt is only assigned after both native calls return, so any failure gives
+                // exchangeId is only assigned after both native calls return, so any failure gives
                 // the caller "" instead of an exception.
-                return receipt;
+                return exchangeId;
             }
         }
     }

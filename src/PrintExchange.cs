@@ -80,28 +80,28 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_Print_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder printExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.Print_startAsyncExchange(intPtrPrint, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.Print_exchangeIdentification(intPtrPrint, printExchangeIdentification);
 
                 if (printExchangeIdentification != null && printExchangeIdentification.Length > 0)
                 {
-                    receipt = printExchangeIdentification.ToString();
+                    exchangeId = printExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return receipt;
+                return exchangeId;
             }
         }
     }

@@ -104,28 +104,28 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_Reconciliation_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder reconciliationExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.Reconciliation_startAsyncExchange(intPtrReconciliation, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.Reconciliation_exchangeIdentification(intPtrReconciliation, reconciliationExchangeIdentification);
 
                 if (reconciliationExchangeIdentification != null && reconciliationExchangeIdentification.Length > 0)
                 {
-                    receipt = reconciliationExchangeIdentification.ToString();
+                    exchangeId = reconciliationExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return receipt;
+                return exchangeId;
             }
         }
     }

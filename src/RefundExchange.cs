@@ -91,18 +91,18 @@ namespace FinancialServiceDll
             }
                                              
             // The enum setters run after their string counterparts, so with both given the enum
-            // call comes last. A negative cast value skips the call.
-            if((int)_param.Ccy >= 0)
+            // call comes last. A negative value skips the call.
+            if(_param.Ccy >= 0)
             {
               DLLProgram.Refund_currency(intPtrRefund, _param.Ccy);
             }  
             
-            if((int)_param.AcctTp >= 0)
+            if(_param.AcctTp >= 0)
             {
               DLLProgram.Refund_accountType(intPtrRefund, _param.AcctTp);
             }  
             
-            if((int)_param.TxTp >= 0)
+            if(_param.TxTp >= 0)
             {
               DLLProgram.Refund_transactionType(intPtrRefund, _param.TxTp);
             }            
@@ -153,28 +153,28 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_Refund_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder refundExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.Refund_startAsyncExchange(intPtrRefund, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.Refund_exchangeIdentification(intPtrRefund, refundExchangeIdentification);
 
                 if (refundExchangeIdentification != null && refundExchangeIdentification.Length > 0)
                 {
-                    receipt = refundExchangeIdentification.ToString();
+                    exchangeId = refundExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return receipt;
+                return exchangeId;
             }
         }
     }

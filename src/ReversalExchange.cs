@@ -104,19 +104,19 @@ namespace FinancialServiceDll
             }
                                              
             // The enum setters follow the string ones, so when both forms are given the enum call
-            // is the later one. A negative cast value skips it, and the same applies to AcctTp and
+            // is the later one. A negative value skips it, and the same applies to AcctTp and
             // TxTp.
-            if((int)_param.Ccy >= 0)
+            if(_param.Ccy >= 0)
             {
               DLLProgram.Reversal_currency(intPtrReversal, _param.Ccy);
             }  
             
-            if((int)_param.AcctTp >= 0)
+            if(_param.AcctTp >= 0)
             {
               DLLProgram.Reversal_accountType(intPtrReversal, _param.AcctTp);
             }  
             
-            if((int)_param.TxTp >= 0)
+            if(_param.TxTp >= 0)
             {
               DLLProgram.Reversal_transactionType(intPtrReversal, _param.TxTp);
             }            
@@ -168,28 +168,28 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_Reversal_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder reversalExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.Reversal_startAsyncExchange(intPtrReversal, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.Reversal_exchangeIdentification(intPtrReversal, reversalExchangeIdentification);
 
                 if (reversalExchangeIdentification != null && reversalExchangeIdentification.Length > 0)
                 {
-                    receipt = reversalExchangeIdentification.ToString();
+                    exchangeId = reversalExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return receipt;
+                return exchangeId;
             }
         }
     }

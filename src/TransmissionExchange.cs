@@ -85,28 +85,28 @@ namespace FinancialServiceDll
         /// </summary>
         public string StartAsyncExchange(ST_Transmission_Callback_Func callbacks)
         {
-            String receipt = "";
+            String exchangeId = "";
             try
             {
-                //receipt identification
+                // exchange identification
                 System.Text.StringBuilder transmissionExchangeIdentification = new System.Text.StringBuilder(256);
 
                 // Async call
                 DLLProgram.Transmission_startAsyncExchange(intPtrTransmission, callbacks);
 
-                //receipt identification
+                // exchange identification
                 DLLProgram.Transmission_exchangeIdentification(intPtrTransmission, transmissionExchangeIdentification);
 
                 if (transmissionExchangeIdentification != null && transmissionExchangeIdentification.Length > 0)
                 {
-                    receipt = transmissionExchangeIdentification.ToString();
+                    exchangeId = transmissionExchangeIdentification.ToString();
                 }
 
-                return receipt;
+                return exchangeId;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                return receipt;
+                return exchangeId;
             }
         }
     }
