@@ -140,10 +140,9 @@ namespace FinancialServiceDll
             // values and are excluded only by the count passed below. For three serial numbers,
             // slots 0 to 2 are filled and count is 3.
             WhiteDeviceInfo[] array = new WhiteDeviceInfo[100];
-            int count = 0;
             // Taken from snList before the loop, so the count always matches the number of filled
             // slots.
-            count = snList.Count;
+            int count = snList.Count;
             for(int i = 0; i < snList.Count; i++)
             {
                 array[i].sn = snList[i];
